@@ -1,0 +1,40 @@
+using System;
+
+namespace Fendetra.Code.Reflection.ValidationRules
+{
+	/// <summary>
+	/// StringComparer rule derived type built to check if value matches search criteria specified.
+	/// </summary>
+	public class EndsWith : ValidationRuleBase
+	{
+		/// <summary>
+		/// Constructor
+		/// </summary>
+		public EndsWith() : base()
+		{
+		}
+
+
+		/// <summary>
+		/// Processing member that overrides IValidationRule.Assert used to perform the comparison.
+		/// </summary>
+		/// <param name="value">String use for comparison.</param>
+		/// <returns>True if the comparison is true, False if is failed.</returns>
+		public override bool Assert( string value )
+		{
+			// An empty term would match every value, so it is rejected.
+			if( searchTerm.Length == 0 )
+				throw new InvalidOperationException( "The Search Term must not be empty" );
+
+			bool result = false;
+
+			// Culture-sensitive, case-sensitive suffix test.
+			if( value.EndsWith( searchTerm ) )
+			{
+				result = true;
+			}
+			
+			return result;
+		}
+	}
+}

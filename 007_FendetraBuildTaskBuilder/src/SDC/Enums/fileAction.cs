@@ -1,0 +1,24 @@
+using System.Xml;
+
+namespace Fendetra.Build.TaskBuilder.SDC.Enums
+{
+	/// <summary>
+	///  enumeration 
+	/// </summary>
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:Microsoft:Sdc:Configuration:Build:1.2")]
+	public enum fileAction
+	{
+		/// <summary>
+		///copy
+		/// </summary>
+		copy=0,
+		/// <summary>
+		///delete
+		/// </summary>
+		delete=1,
+		/// <summary>
+		///updateContents
+		/// </summary>
+		updateContents=2,
+	}
+}

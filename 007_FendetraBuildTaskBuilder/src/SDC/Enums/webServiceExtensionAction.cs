@@ -1,0 +1,20 @@
+using System.Xml;
+
+namespace Fendetra.Build.TaskBuilder.SDC.Enums
+{
+	/// <summary>
+	///  enumeration 
+	/// </summary>
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:Microsoft:Sdc:Configuration:Build:1.2")]
+	public enum webServiceExtensionAction
+	{
+		/// <summary>
+		///addFile
+		/// </summary>
+		addFile=0,
+		/// <summary>
+		///deleteFile
+		/// </summary>
+		deleteFile=1,
+	}
+}
