@@ -34,7 +34,7 @@ namespace Fendetra.Code.Reflection.Demo
 
 		private void OnAssemblyLoadFailure(object sender, AssemblyEventArgs e)
 		{
-			System.Console.WriteLine("Assembly " + reflector.Assemblies.Name(e.Assembly) + " could not be loaded");
+			System.Console.WriteLine(e.Message + " - the assembly could not be loaded");
 		}
 
 		private void OnMethodDiscovered(object sender, MethodInfoEventArgs e)

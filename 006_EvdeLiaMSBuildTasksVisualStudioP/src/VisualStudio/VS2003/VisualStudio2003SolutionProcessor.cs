@@ -93,12 +93,16 @@ namespace EvdeLia.MSBuild.Tasks.VisualStudioProcessor.VisualStudio.VS2003
                         //Use the provider factory to process the CS files
                         foreach (IProjectProcessor processor in processors)
                         {
-                            // Only the compile files are filled in. Name, Location, Path and the
-                            // solution's own fields stay unset, and ProjectType keeps its default.
+                            // The solution's own fields stay unset.
                             Project project = new Project();
 
                             if (processor.TryProcess(projectFileInfo, out files))
                             {
+                                project.Location = projectFileInfo.DirectoryName;
+                                project.Name = projectFileInfo.Name;
+                                project.Path = projectFileInfo.FullName;
+                                project.ProjectType = ProjectType.CSharp;
+
                                 project.SourceCodeFiles.AddRange(files);
 
                                 result = true;
