@@ -6,9 +6,9 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.DTO {
     using Fendetra.Build.TaskBuilder.SDC.Enums;
 
     /// <summary>
-    /// Describes one directory-account step. Unlike the other step types, no field here has an
-    /// initializer. When the attribute is missing, Section reads as null and StopOnError reads as
-    /// false. In the other types those defaults are string.Empty and true.
+    /// Describes one directory-account step. Unlike the other step types, only Section has an
+    /// initializer. When the attribute is missing, Section reads as string.Empty and StopOnError
+    /// reads as false. In the other types StopOnError defaults to true.
     /// </summary>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlRootAttribute("activeDirectory", Namespace="urn:Microsoft:Sdc:Configuration:Build:1.2")]
@@ -33,7 +33,7 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.DTO {
         
         private string userNameField;
         
-        private string sectionField;
+        private string sectionField = string.Empty;
         
         /// <summary>
         /// This field has no initializer, so a missing stopOnError attribute means false.
