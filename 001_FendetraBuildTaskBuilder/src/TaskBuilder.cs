@@ -52,6 +52,9 @@ namespace Fendetra.Build.TaskBuilder
 				case "BizTalk":
 					newShape = new BizTalkShape((IBizTalk)task);
 					break;
+				case "BizTalk2004":
+					newShape = new BizTalk2004Shape((IBizTalk2004)task);
+					break;
 				case "CabFile":
 					newShape = new CabFileShape((ICabFile)task);
 					break;

@@ -25,16 +25,14 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 	{
 		#region private variables
 		/// <summary>
-		/// Defaults apply to a new shape: add file permissions to a file, with empty path and user,
-		/// so the grid never shows null for the strings.
+		/// Defaults apply to a new shape, the same as the ACL DTO's: add write permission to files,
+		/// with empty path and user, so the grid never shows null for the strings.
 		/// </summary>
-		private aclAccessType accessType = aclAccessType.scriptFilePermission;
-		private aclAction action = aclAction.Add;
-		private aclApplyTo applyTo = aclApplyTo.File;
+		private aclAccessType accessType = aclAccessType.Write;
+		private aclAction action = aclAction.add;
+		private aclApplyTo applyTo = aclApplyTo.Files;
 		private string path = string.Empty;
 		private string userOrGroup = string.Empty;
-		private string section = string.Empty;
-		private bool stopOnError = true;
 		#endregion
 		#region ctor
 		/// <summary>
@@ -57,8 +55,10 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 			this.Action = acl.Action;
 			this.ApplyTo = acl.ApplyTo;
 			this.Path = acl.Path;
-			// Section is an explicit ITask member, so it is only reachable through an ITask cast.
+			// Section and StopOnError are explicit ITask members, so they are only reachable
+			// through an ITask cast.
 			this.Section = (( ITask) acl).Section;
+			this.StopOnError = (( ITask) acl).StopOnError;
 			this.UserOrGroup = acl.UserOrGroup;
 		}
 		#endregion
@@ -166,12 +166,6 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 					break;
 				case "UserOrGroup":
 					e.Value = userOrGroup;
-					break;
-				case "Section":
-					e.Value = section;
-					break;
-				case "StopOnError":
-					e.Value = stopOnError;
 					break;
 				default:
 					break;

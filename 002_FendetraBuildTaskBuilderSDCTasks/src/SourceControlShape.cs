@@ -185,9 +185,9 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 			bag.Properties.Add(new Torlevel.GraphLib.PropertySpec("Integrate", typeof(string), "Task Attributes", "", string.Empty ));
 			bag.Properties.Add(new Torlevel.GraphLib.PropertySpec("Label", typeof(string), "Task Attributes", "", string.Empty ));
 			bag.Properties.Add(new Torlevel.GraphLib.PropertySpec("Project", typeof(string), "Task Attributes", "", string.Empty ));
-			// Declared to the grid as string, while the getter returns a sourceControlSystem value
-			// and the setter casts e.Value to that enum.
-			bag.Properties.Add(new Torlevel.GraphLib.PropertySpec("System", typeof(string), "Task Attributes", "", string.Empty ));
+			// Declared to the grid as the sourceControlSystem enum that the getter returns and the
+			// setter casts e.Value to.
+			bag.Properties.Add(new Torlevel.GraphLib.PropertySpec("System", typeof(Fendetra.Build.TaskBuilder.SDC.Enums.sourceControlSystem), "Task Attributes", "" ));
 			bag.Properties.Add(new Torlevel.GraphLib.PropertySpec("Username", typeof(string), "Task Attributes", "", string.Empty ));
 			bag.Properties.Add(new Torlevel.GraphLib.PropertySpec("WorkingDirectory", typeof(string), "Task Attributes", "", string.Empty ));
 		}
@@ -233,8 +233,7 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 				case "Integrate": Integrate = (string) e.Value;this.Invalidate();break;
 				case "Label": Label = (string) e.Value;this.Invalidate();break;
 				case "Project": Project = (string) e.Value;this.Invalidate();break;
-				// The cast to sourceControlSystem requires e.Value to be that enum. A plain string
-				// from the grid would throw InvalidCastException here.
+				// The grid hands back a sourceControlSystem, as the spec declares.
 				case "System": System = (Fendetra.Build.TaskBuilder.SDC.Enums.sourceControlSystem) e.Value;this.Invalidate();break;
 				case "Username": Username = (string) e.Value;this.Invalidate();break;
 				case "WorkingDirectory": WorkingDirectory = (string) e.Value;this.Invalidate();break;

@@ -103,6 +103,8 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 		/// </summary>
 		public WebSiteShape(Tasks.Interfaces.IWebSite webSite)
 		{
+			thumbnailName = "Torlevel.GraphLib.SDC.Thumbnails.WebSiteTask.ico";
+			this.Text="WebSite Task";
 			Action = webSite.Action;
 			AuthFlags = webSite.AuthFlags;
 			HostName = webSite.HostName;
@@ -133,7 +135,7 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 			// renaming one without the other leaves that attribute unread and unset.
 			base.AddProperties(); // Let base add foundation properties
 			
-			// The last argument is the default the grid offers for the property; createWebSite is
+			// The last argument is the default the grid offers for the property; create is
 			// listed here as the Action default.
 			this.bag.Properties.Add(new PropertySpec("Action",
 				typeof(webSiteAction),
@@ -141,7 +143,7 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 				"Creates a new Web Site. " +
 				"Deletes a Web Site. Starts a Web Site. Stops a Web Site. Pauses a Web Site. " +
 				"Continues a Web Site. Adds a new server binding",
-				webSiteAction.createWebSite));
+				webSiteAction.create));
 
 			this.bag.Properties.Add(new PropertySpec("Path", typeof(string),
 				"Task Attributes",

@@ -149,6 +149,16 @@ namespace Fendetra.Build.TaskBuilder.SDC.Shapes
         }
 
         /// <summary>
+        /// Override this method to create a DTO (Data Transfer Object) to pass attribute data about your shape.
+        /// </summary>
+        public virtual object GenerateDTO()
+        {
+            // Throws so a shape that does not override this fails when saved instead of being
+            // dropped.
+            throw new System.NotImplementedException("Inherit and override this method");
+        }
+
+        /// <summary>
         /// This does not check for duplicates, unlike the Section setter in the property grid.
         /// </summary>
         public void AddSection(string section)
