@@ -114,17 +114,16 @@ namespace Torlevel.GraphLib.UI
 		{
 			base.OnPaint(e);
 			Graphics g = e.Graphics;
+			// Shapes first, since a shape takes its size on its first paint; then the links
+			// between them; then the selected shapes again, so that an open drop-down lies over
+			// the links and shapes below it.
+			foreach (Shape shape in nodes)
+			{
+				shape.Paint(g);
+			}
 			foreach (Connector[] link in connections)
 			{
 				g.DrawLine(Pens.Black, link[0].Point, link[1].Point);
-			}
-			// Selected shapes last, so that an open drop-down lies over the shapes below it.
-			foreach (Shape shape in nodes)
-			{
-				if (!selection.Contains(shape))
-				{
-					shape.Paint(g);
-				}
 			}
 			foreach (Shape shape in selection)
 			{
