@@ -50,11 +50,6 @@ namespace Torlevel.GraphLib.UI
 			get { return connections; }
 		}
 
-		public List<Shape> Selection
-		{
-			get { return selection; }
-		}
-
 		/// <summary>
 		/// Places the shape at the point and adds it.
 		/// </summary>
