@@ -99,6 +99,8 @@ namespace Fendetra.Build.TaskBuilder
 		public void OnShowProperties(object sender, PropertyBag properties)
 		{
 			propertyGrid1.SelectedObject = properties;
+			// The same bag given again is not read again, so a value the click changed is shown.
+			propertyGrid1.Refresh();
 		}
 
 		/// <summary>

@@ -14,11 +14,13 @@ namespace Fendetra.Build.Tools.Tests.CodeReflection
 		private readonly AssemblyReflector reflector = new AssemblyReflector();
 		private readonly List<string> methods = new List<string>();
 		private readonly List<string> attributes = new List<string>();
+		private readonly List<string> types = new List<string>();
 
 		public AssemblyReflectorTests()
 		{
 			reflector.OnMethodDiscovered += delegate( object sender, Fendetra.Code.Reflection.EventArgs.MethodInfoEventArgs e ) { methods.Add( e.Method.Name ); };
-			reflector.OnAttributeDiscovered += delegate( object sender, Fendetra.Code.Reflection.EventArgs.AttributeEventArgs e ) { attributes.Add( e.Attribute.GetType().Name ); };
+			reflector.OnAttributeDiscovered += delegate( object sender, Fendetra.Code.Reflection.EventArgs.AttributeEventArgs e ) { attributes.Add( e.Attribute.GetType().Name + " on " + e.MemberInfo.Name ); };
+			reflector.OnTypeDiscovered += delegate( object sender, Fendetra.Code.Reflection.EventArgs.TypeEventArgs e ) { types.Add( e.Type.Name ); };
 		}
 
 		[Fact]
@@ -49,12 +51,24 @@ namespace Fendetra.Build.Tools.Tests.CodeReflection
 		}
 
 		[Fact]
-		public void AttributeSearchFindsTheObsoleteEvent()
+		public void TypesSearchReportsOnlyTheMatchingTypes()
+		{
+			reflector.Assemblies.Load( TestAssembly );
+			reflector.Methods.StartsWith( "IsAlso" );
+			Assert.Empty( types );
+
+			reflector.Types.StartsWith( "TestThe" );
+			Assert.Equal( new[] { "TestTheOneRing" }, types );
+		}
+
+		[Fact]
+		public void AttributeSearchFindsTheObsoleteEventAndTheFixtureType()
 		{
 			reflector.Assemblies.Load( TestAssembly );
 			reflector.Attributes.Contains( "obsolete", true );
+			reflector.Attributes.Contains( "TestFixture" );
 
-			Assert.Equal( new[] { "ObsoleteAttribute" }, attributes );
+			Assert.Equal( new[] { "ObsoleteAttribute on OnTestEventHandler", "TestFixtureAttribute on TestTheOneRing" }, attributes );
 		}
 
 		[Fact]

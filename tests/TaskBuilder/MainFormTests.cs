@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Fendetra.Build.TaskBuilder;
 using Fendetra.Build.TaskBuilder.SDC.Shapes;
 using Torlevel.GraphLib;
@@ -67,6 +69,42 @@ namespace Fendetra.Build.Tools.Tests.TaskBuilder
 			for( int i = 0; i < nodes.Count; i++ )
 			{
 				Assert.Equal( new[] { "No Section Specified" }.Concat( Sections ), SectionList.Offered( Node( i ) ) );
+				Assert.Equal( Node( i ).Section, SectionList.Shown( Node( i ) ) );
+			}
+		}
+
+		[Fact]
+		public void SectionPickedInTheDropDownIsSaved()
+		{
+			Control graph = form.graphControl1;
+			graph.DrawToBitmap( new Bitmap( graph.Width, graph.Height ), graph.ClientRectangle );
+
+			// The open list of the first shape lies over the second shape from its third item down.
+			PickSection( Node( 0 ), 2 );
+			PickSection( Node( 1 ), 0 );
+
+			string saved = Path.GetTempFileName();
+			form.SaveFile( saved );
+			XElement[] tasks = XDocument.Load( saved ).Root.Elements().ToArray();
+			File.Delete( saved );
+			Assert.Equal( new[] { "Test", "" }, new[] { (string)tasks[0].Attribute( "section" ), (string)tasks[1].Attribute( "section" ) } );
+		}
+
+		/// <summary>
+		/// Clicks the shape's drop-down box, 19 below its top, then the item, each 15 below the one before.
+		/// </summary>
+		private void PickSection( TaskShapeBase shape, int item )
+		{
+			Click( shape.X + 10, shape.Y + 21 );
+			Click( shape.X + 10, shape.Y + 36 + 15 * item );
+		}
+
+		private void Click( float x, float y )
+		{
+			MouseEventArgs e = new MouseEventArgs( MouseButtons.Left, 1, (int)x, (int)y, 0 );
+			foreach( string handler in new[] { "OnMouseDown", "OnMouseUp" } )
+			{
+				typeof( Control ).GetMethod( handler, BindingFlags.Instance | BindingFlags.NonPublic ).Invoke( form.graphControl1, new object[] { e } );
 			}
 		}
 

@@ -23,8 +23,11 @@ namespace Fendetra.Code.Reflection.MemberParsers
 		/// <param name="type">The Type to examine.</param>
 		public void Examine( Type type )
 		{
-			// Raised without IsValid, so every type is reported whatever the search term.
-			RaiseNotificationEvent( this, type );
+			// Only a type that passes this parser's rule is reported; its members are walked either way.
+			if( IsValid( type ) == true )
+			{
+				RaiseNotificationEvent( this, type );
+			}
 					
 			// Each member list uses the reflector's current binding flags.
 			assemblyReflector.Constructors.Examine( type.GetConstructors( assemblyReflector.BindingFlags ) );

@@ -27,7 +27,7 @@ namespace Torlevel.GraphLib.UI
 		public event ShapeEventHandler OnShapeAdded;
 
 		/// <summary>
-		/// Raised when a click selects a shape, with that shape's properties.
+		/// Raised when a click selects a shape, with that shape's properties, after the shape has had the click.
 		/// </summary>
 		public event ShowPropertiesEventHandler OnShowNodeProperties;
 
@@ -92,9 +92,19 @@ namespace Torlevel.GraphLib.UI
 			Invalidate();
 		}
 
+		/// <summary>
+		/// The selected shapes are painted over the others, so they take a point first.
+		/// </summary>
 		private Shape ShapeAt(PointF p)
 		{
 			RectangleF r = new RectangleF(p, new SizeF(1, 1));
+			foreach (Shape shape in selection)
+			{
+				if (shape.Hit(r))
+				{
+					return shape;
+				}
+			}
 			for (int i = nodes.Count - 1; i >= 0; i--)
 			{
 				if (nodes[i].Hit(r))
@@ -140,11 +150,11 @@ namespace Torlevel.GraphLib.UI
 				return;
 			}
 			Select(shape);
+			shape.RaiseMouseDown(e);
 			if (OnShowNodeProperties != null)
 			{
 				OnShowNodeProperties(this, shape.Properties);
 			}
-			shape.RaiseMouseDown(e);
 			dragged = shape;
 			dragFrom = e.Location;
 		}

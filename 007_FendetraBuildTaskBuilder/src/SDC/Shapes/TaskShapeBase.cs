@@ -160,10 +160,16 @@ namespace Fendetra.Build.TaskBuilder.SDC.Shapes
 
         /// <summary>
         /// This does not check for duplicates, unlike the Section setter in the property grid.
+        /// The shape's own section is selected when it is added, so a loaded task shows it.
         /// </summary>
         public void AddSection(string section)
         {
             this.combo.ListItems.Add(new NListItem(section));
+
+            if (section != string.Empty && section == this.section.Trim())
+            {
+                this.combo.SelectedIndex = this.combo.ListItems.Count - 1;
+            }
         }
 
         /// <summary>
@@ -265,7 +271,8 @@ namespace Fendetra.Build.TaskBuilder.SDC.Shapes
             this.Connectors.Add(this.topNode);
             this.Connectors.Add(this.bottomNode);
            
-            // Mouse events are passed to the combo so it can expand and take a selection.
+            // Mouse events are passed to the combo so it can expand and take a selection, which
+            // becomes the task's section.
             this.OnMouseDown += new MouseEventHandler(this.ComboControl_OnMouseDown);
             this.OnMouseMove += new MouseEventHandler(this.ComboControl_OnMouseMove);
 
@@ -279,7 +286,16 @@ namespace Fendetra.Build.TaskBuilder.SDC.Shapes
 
         private void ComboControl_OnMouseDown(object sender, MouseEventArgs e)
         {
+            int selectedIndex = this.combo.SelectedIndex;
             this.combo.OnMouseDown(e);
+
+            // The placeholder item stands for no section.
+            if (this.combo.SelectedIndex != selectedIndex)
+            {
+                NListItem item = this.combo.ListItems[this.combo.SelectedIndex];
+                this.section = item.Equals(this.NoSectionSpecified) ? string.Empty : item.Text;
+                this.Invalidate();
+            }
         }
 
         private void ComboControl_OnMouseMove(object sender, MouseEventArgs e)
