@@ -154,15 +154,16 @@ namespace Fendetra.Build.TaskBuilder
 			{
 				XmlSerializer serialiser = new XmlSerializer(typeof(build));
 
-				FileStream readFileStream = new FileStream(fileName, FileMode.Open);
-				XmlTextReader reader = new XmlTextReader(readFileStream);
-				// With no resolver, external DTDs and entities in the script are not fetched while
-				// reading.
-				reader.XmlResolver = null;
+				using (FileStream readFileStream = new FileStream(fileName, FileMode.Open))
+				{
+					XmlTextReader reader = new XmlTextReader(readFileStream);
+					// With no resolver, external DTDs and entities in the script are not fetched while
+					// reading.
+					reader.XmlResolver = null;
 
-				project = (build)serialiser.Deserialize(reader);
-				readFileStream.Close();
-				reader.Close(); 
+					project = (build)serialiser.Deserialize(reader);
+					reader.Close(); 
+				}
 			}
 			catch(UnauthorizedAccessException)
 			{
@@ -184,13 +185,14 @@ namespace Fendetra.Build.TaskBuilder
 		public void OpenConfigFile(string fileName)
 		{
 			// Shape-add events are ignored while the file is loaded; if deserialising fails the
-			// method returns before the flag is reset, so it stays set.
+			// flag is reset before the method returns.
 			form.ignoreOnShapeAddEvents = true;
 
 			build project = DeserializeFromFile(fileName);
 
 			if(project == null)
 			{
+				form.ignoreOnShapeAddEvents = false;
 				return;
 			}
 

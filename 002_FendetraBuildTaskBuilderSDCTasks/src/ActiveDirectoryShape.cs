@@ -14,6 +14,7 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 	/// <summary>
 	/// An Active Directory task shape.
 	/// </summary>
+	[ Serializable]
 	[Description( "Active Directory Task" )]	
 	[ TorlevelGraphShape( "Active Directory Task",
 		"{D47A0797-124B-4f0e-8BC3-1B0D51CFA4D5}", 

@@ -14,6 +14,7 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 	/// <summary>
 	/// An appPool task shape.
 	/// </summary>
+	[ Serializable]
 	[ TorlevelGraphShape( "AppPool Task",
 		"{8A1CBD69-2F4D-486d-A230-9E1E167AA94B}", 
 		"SDC Tasks", 

@@ -10,8 +10,9 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 	using Fendetra.Build.TaskBuilder.SDC.Enums;
 
 	/// <summary>
-	/// This shape carries no [Serializable] attribute, unlike the other task shapes here.
+	/// A File task shape.
 	/// </summary>
+	[Serializable]
 	[Description("File Task")]
 	[TorlevelGraphShapeAttribute("File Task", "{23A0DC1B-EC56-4eb7-8E41-11A1ABA780DF}", "SDC Tasks","Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes.FileShape", "Performs actions on a file")]	
 	public class FileShape :  TaskShapeBase, IFile

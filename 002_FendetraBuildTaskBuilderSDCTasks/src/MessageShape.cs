@@ -10,9 +10,9 @@ using Fendetra.Build.TaskBuilder.SDC.Tasks.Interfaces;
 namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 {
 	/// <summary>
-	/// Shape for a console message block. Unlike the other task shapes it has no Serializable
-	/// attribute.
+	/// Shape for a console message block.
 	/// </summary>
+	[Serializable]
 	[TorlevelGraphShape("Message Task", "{116AC2FF-F2F6-4cb8-BD9D-0E880B648AD9}", "SDC Tasks", "Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes.MessageShape", "Logs a message to the output stream.")]
 	[System.ComponentModel.Description("Message Task")]
 	public class MessageShape : SDC.Shapes.TaskShapeBase, IMessage

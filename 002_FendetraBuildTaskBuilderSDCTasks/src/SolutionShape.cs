@@ -11,6 +11,7 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 	/// A designer shape for one solution-build task. Its settings are edited through the property
 	/// bag, and GenerateDTO turns them into a Solution data object for the script.
 	/// </summary>
+	[Serializable]
 	[Description("Solution Task"),
 	TorlevelGraphShapeAttribute("Solution Task",
 	"{09F40032-C985-45bf-9788-6DEA2FE32640}",

@@ -11,6 +11,7 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 	/// A designer shape for one source control task. Its settings are edited through the property
 	/// bag, and GenerateDTO turns them into a SourceControl data object for the script.
 	/// </summary>
+	[Serializable]
 	[Description("Source Control Task"),
 	TorlevelGraphShapeAttribute("Source Control Task",
 	"{8818ADB1-64AF-4dd7-817F-A0F7D382A53A}",

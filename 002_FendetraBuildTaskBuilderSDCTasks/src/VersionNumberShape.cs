@@ -12,6 +12,7 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
     /// Shape for the version-number task, which points the build at the file holding the version
     /// numbers. It turns its settings into a VersionNumber data object.
     /// </summary>
+    [Serializable]
     [Description("Version Number Task")]
     [TorlevelGraphShape("Version Number Task", "{80BA6251-59A0-4070-B0C8-5AD41E2BC470}",
         "SDC Tasks", "Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes.VersionNumberShape",

@@ -65,10 +65,12 @@ namespace Fendetra.Build.Tools.Tests.CodeReflection
 		public void AttributeSearchFindsTheObsoleteEventAndTheFixtureType()
 		{
 			reflector.Assemblies.Load( TestAssembly );
+			// The type filter of OfType does not outlast its own search.
+			reflector.Attributes.OfType( typeof( ObsoleteAttribute ) );
 			reflector.Attributes.Contains( "obsolete", true );
 			reflector.Attributes.Contains( "TestFixture" );
 
-			Assert.Equal( new[] { "ObsoleteAttribute on OnTestEventHandler", "TestFixtureAttribute on TestTheOneRing" }, attributes );
+			Assert.Equal( new[] { "ObsoleteAttribute on OnTestEventHandler", "ObsoleteAttribute on OnTestEventHandler", "TestFixtureAttribute on TestTheOneRing" }, attributes );
 		}
 
 		[Fact]

@@ -70,6 +70,9 @@ namespace Fendetra.Build.Tools.Tests.TaskBuilder
 			{
 				Assert.Equal( new[] { "No Section Specified" }.Concat( Sections ), SectionList.Offered( Node( i ) ) );
 				Assert.Equal( Node( i ).Section, SectionList.Shown( Node( i ) ) );
+				Assert.NotEmpty( Node( i ).Text );
+				Assert.NotNull( Node( i ).GetThumbnail() );
+				Assert.True( Node( i ).GetType().IsSerializable, Node( i ).Text );
 			}
 		}
 

@@ -370,7 +370,7 @@ namespace Fendetra.Code.Reflection.MemberParsers
 		/// <param name="bindingFlags">The BindingFlags to impose on the examination.</param>
 		public void OfType( Type attribute, BindingFlags bindingFlags )
 		{
-			// The type filter is kept after this call and limits every later Extract.
+			// The type filter limits the Extract calls of this examination only.
 			this.attribute = attribute ;
 			// This also replaces this parser's own rule, so every attribute of the given type is
 			// reported.
@@ -380,6 +380,7 @@ namespace Fendetra.Code.Reflection.MemberParsers
 			// Throws if no assembly is loaded, leaving every parser's rule as the always-true
 			// default.
 			assemblyReflector.Assemblies.Examine();
+			this.attribute = null;
 			// Leaves every parser rejecting all names until a new search sets a rule.
 			assemblyReflector.DefaultValidationRule = new AlwaysReturnFalseRule();
 		}

@@ -48,10 +48,14 @@ namespace EvdeLia.MSBuild.Tasks.VisualStudioProcessor.VisualStudio
 
                 while (iterator.MoveNext())
                 {
-                    // Only the first attribute is checked, so an Include attribute that comes
-                    // after another attribute is ignored.
-                    iterator.Current.MoveToFirstAttribute();
-                    if (iterator.Current.Name.ToLower(System.Globalization.CultureInfo.InvariantCulture) == "include")
+                    // Each attribute is checked in turn, so an Include attribute that comes after
+                    // another attribute is found too.
+                    bool hasAttribute = iterator.Current.MoveToFirstAttribute();
+                    while (hasAttribute && iterator.Current.Name.ToLower(System.Globalization.CultureInfo.InvariantCulture) != "include")
+                    {
+                        hasAttribute = iterator.Current.MoveToNextAttribute();
+                    }
+                    if (hasAttribute)
                     {
                         result = true;
                         //Process the file dependency

@@ -110,12 +110,11 @@ namespace Fendetra.Build.TaskBuilder.SDC.Shapes
             // must be embedded in the assembly that holds this class.
             try
             {
-                Stream s = Assembly.GetExecutingAssembly().GetManifestResourceStream(this.thumbnailName);
-                Icon ic = new Icon(s, 48, 48);
-                bmp = ic.ToBitmap();
-
-                s.Close();
-                s = null;
+                using (Stream s = Assembly.GetExecutingAssembly().GetManifestResourceStream(this.thumbnailName))
+                using (Icon ic = new Icon(s, 48, 48))
+                {
+                    bmp = ic.ToBitmap();
+                }
             }
             catch (Exception ex)
             {
@@ -200,10 +199,12 @@ namespace Fendetra.Build.TaskBuilder.SDC.Shapes
             
             if (ShowLabel)
             {
-                StringFormat format=new StringFormat();
-                format.Alignment=StringAlignment.Center;
+                using (StringFormat format=new StringFormat())
+                {
+                    format.Alignment=StringAlignment.Center;
 
-                g.DrawString(this.mText,mFont,TextBrush,this.Rectangle.X+this.Rectangle.Width/2,this.Rectangle.Y+3,format);
+                    g.DrawString(this.mText,mFont,TextBrush,this.Rectangle.X+this.Rectangle.Width/2,this.Rectangle.Y+3,format);
+                }
             }
 
             // The combo is painted last so it sits over the box fill and the label.

@@ -189,7 +189,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
             }
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute("anyAttr")]
+        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
                 return this.anyAttr;
@@ -253,7 +253,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
             }
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute("anyAttr")]
+        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr 
         {
             get 
@@ -332,7 +332,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
              }
          }
         
-        [System.Xml.Serialization.XmlAttributeAttribute("anyAttr")]
+        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr 
         {
             get 
@@ -374,7 +374,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
             this.AnyAttr = projectProjectExtensions.AnyAttr;
         }
 
-        [System.Xml.Serialization.XmlAttributeAttribute("item")]
+        [System.Xml.Serialization.XmlElementAttribute("item")]
         public object Item {
             get {
                 return this.item;
@@ -398,7 +398,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
             }
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute("anyAttr")]
+        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
                 return this.anyAttr;
@@ -456,7 +456,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
             }
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute("anyAttr")]
+        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
                 return this.anyAttr;
@@ -497,7 +497,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
             }
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute("anyAttr")]
+        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
                 return this.anyAttr;
@@ -619,7 +619,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
             }
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute("anyAttr")]
+        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
                 return this.anyAttr;
@@ -717,7 +717,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
             }
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute("anyAttr")]
+        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
                 return this.anyAttr;
@@ -810,7 +810,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
             }
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute("anyAttr")]
+        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
                 return this.anyAttr;
@@ -898,7 +898,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
             }
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute("anyAttr")]
+        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
         public System.Xml.XmlAttribute[] AnyAttr {
             get {
                 return this.anyAttr;

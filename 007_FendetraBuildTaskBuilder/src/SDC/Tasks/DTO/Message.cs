@@ -9,7 +9,7 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.DTO
 	/// Message implementation of ITask
 	/// </summary>
 	[Serializable]
-	[XmlRootAttribute("acl", Namespace="urn:Microsoft:Sdc:Configuration:Build:1.2")]
+	[XmlRootAttribute("message", Namespace="urn:Microsoft:Sdc:Configuration:Build:1.2")]
 	public class Message : IMessage
 	{
 		/// <summary>
