@@ -37,7 +37,7 @@ namespace EvdeLia.MSBuild.Tasks.VisualStudioProcessor.VisualStudio
         /// Project-type GUID marking C# project entries in a .sln file. Entries of any other type
         /// are skipped.
         /// </summary>
-        private Guid CSProjectFile = new Guid("FAE04EC0-301F-11D3-BF4B-00C04F79EFBC");
+        private Guid CSProjectTypeGuid = new Guid("FAE04EC0-301F-11D3-BF4B-00C04F79EFBC");
         
         /// <summary>
         /// Initializes a new instance of the <see cref="VisualStudioSolutionProcessorBase"/> class.
@@ -116,10 +116,10 @@ namespace EvdeLia.MSBuild.Tasks.VisualStudioProcessor.VisualStudio
 
                     foreach (Match match in matches)
                     {
-                        string projecFile = match.Groups["projectFilePath"].Value;
+                        string projectFile = match.Groups["projectFilePath"].Value;
                         // new Guid throws if the captured type text is not a valid GUID.
                         Guid projectTypeGuid = new Guid(match.Groups["itemtype"].Value);
-                        FileInfo projectFileInfo = new FileInfo(file.DirectoryName + "\\" + projecFile);
+                        FileInfo projectFileInfo = new FileInfo(file.DirectoryName + "\\" + projectFile);
 
                         //Use the provider factory to process the CS files
                         foreach (IProjectProcessor processor in Processors)
@@ -128,7 +128,7 @@ namespace EvdeLia.MSBuild.Tasks.VisualStudioProcessor.VisualStudio
 
                             // The type check sits inside the processor loop, so a non-C# entry is
                             // tested against every processor and never added.
-                            if (projectTypeGuid == CSProjectFile
+                            if (projectTypeGuid == CSProjectTypeGuid
                                 && processor.TryProcess(projectFileInfo, out files))
                             {
                                 project.Location = projectFileInfo.DirectoryName;

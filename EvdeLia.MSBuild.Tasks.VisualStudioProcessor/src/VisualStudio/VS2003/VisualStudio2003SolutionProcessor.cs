@@ -85,10 +85,10 @@ namespace EvdeLia.MSBuild.Tasks.VisualStudioProcessor.VisualStudio.VS2003
 
                     foreach (Match match in matches)
                     {
-                        string projecFile = match.Groups["projectFilePath"].Value;
+                        string projectFile = match.Groups["projectFilePath"].Value;
                         // Non-project entries, such as solution folders, give paths with no
                         // .csproj extension, so the project processor rejects them.
-                        FileInfo projectFileInfo = new FileInfo(file.DirectoryName + "\\" + projecFile);
+                        FileInfo projectFileInfo = new FileInfo(file.DirectoryName + "\\" + projectFile);
 
                         //Use the provider factory to process the CS files
                         foreach (IProjectProcessor processor in processors)
