@@ -174,7 +174,7 @@ namespace Fendetra.Build.TaskBuilder
 			{
 				// The serializer wraps the real parse error, so its inner message is shown instead
 				// of the generic outer one.
-				System.Windows.Forms.MessageBox.Show("Failed to deserialize file:\n\n" + fileName + "\n\n" + e.InnerException.Message.ToString(), "File Deserialization Error");
+				System.Windows.Forms.MessageBox.Show("Failed to deserialize file:\n\n" + fileName + "\n\n" + e.InnerException.Message, "File Deserialization Error");
 				return null;
 			}
 
@@ -272,10 +272,8 @@ namespace Fendetra.Build.TaskBuilder
 			// An empty graph yields an empty collection.
 			StringCollection strCol = new StringCollection();
 
-			foreach (Shape n in form.graphControl1.Nodes)
+			foreach (TaskShapeBase taskShape in form.graphControl1.Nodes)
 			{
-				TaskShapeBase taskShape = (TaskShapeBase)n;
-
 				// Sections are trimmed before comparison, so names differing only in surrounding
 				// spaces count once; the first occurrence sets the order.
 				if (! strCol.Contains(taskShape.Section.Trim()))
@@ -289,10 +287,8 @@ namespace Fendetra.Build.TaskBuilder
 
 		public void AssignSectionsToShapes()
 		{
-			foreach (Shape n in form.graphControl1.Nodes)
+			foreach (TaskShapeBase taskShape in form.graphControl1.Nodes)
 			{
-				TaskShapeBase taskShape = (TaskShapeBase)n;
-				
 				foreach (string s in Sections)
 				{
 					taskShape.AddSection(s);
