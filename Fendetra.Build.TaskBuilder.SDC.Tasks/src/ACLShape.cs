@@ -55,10 +55,8 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 			this.Action = acl.Action;
 			this.ApplyTo = acl.ApplyTo;
 			this.Path = acl.Path;
-			// Section and StopOnError are explicit ITask members, so they are only reachable
-			// through an ITask cast.
-			this.Section = (( ITask) acl).Section;
-			this.StopOnError = (( ITask) acl).StopOnError;
+			this.Section = acl.Section;
+			this.StopOnError = acl.StopOnError;
 			this.UserOrGroup = acl.UserOrGroup;
 		}
 		#endregion
@@ -116,7 +114,7 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 		/// </summary>
 		public override object GenerateDTO()
 		{
-			return ( object) new ACL(( IACL) this);
+			return new ACL(this);
 		}
 		/// <summary>
 		/// Overwrrides the base in order to add additional properties

@@ -58,10 +58,8 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 			this.GroupName = activeDirectory.GroupName;
 			this.Password = activeDirectory.Password;
 			this.Privilege = activeDirectory.Privilege;
-			// Section and StopOnError are explicit ITask members, so the source must be cast to
-			// reach them.
-			this.Section = ((ITask) activeDirectory).Section;
-			this.StopOnError = ((ITask) activeDirectory).StopOnError;
+			this.Section = activeDirectory.Section;
+			this.StopOnError = activeDirectory.StopOnError;
 			this.UserDomain = activeDirectory.UserDomain;
 			this.UserName = activeDirectory.UserName;
 		}
@@ -132,7 +130,7 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 		/// </summary>
 		public override object GenerateDTO()
 		{
-			return ( object) new ActiveDirectory( ( IActiveDirectory) this);
+			return new ActiveDirectory(this);
 		}
 		/// <summary>
 		/// Overwrrides the base in order to add additional properties

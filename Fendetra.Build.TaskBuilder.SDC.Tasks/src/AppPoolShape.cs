@@ -56,8 +56,8 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 			this.IdentityType = appPool.IdentityType;
 			this.Name = appPool.Name;
 			this.Password = appPool.Password;
-			this.Section = (( ITask) appPool).Section;
-			this.StopOnError = (( ITask) appPool).StopOnError;
+			this.Section = appPool.Section;
+			this.StopOnError = appPool.StopOnError;
 		}
 		#endregion
 		#region properties
@@ -98,7 +98,7 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
 		/// </summary>
 		public override object GenerateDTO()
 		{
-			return ( object) new AppPool(( IAppPool) this);
+			return new AppPool(this);
 		}
 		/// <summary>
 		/// Overwrrides the base in order to add additional properties

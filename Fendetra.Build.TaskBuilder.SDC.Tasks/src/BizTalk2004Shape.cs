@@ -171,10 +171,8 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
             this.Configuration = bizTalk2004.Configuration;
             this.ConfigSchema = bizTalk2004.ConfigSchema;
 
-            // Section and StopOnError are reached through ITask because this class implements them
-            // explicitly; the casts require the argument to implement ITask as well.
-            this.Section = ((ITask)bizTalk2004).Section;
-            this.StopOnError = ((ITask)bizTalk2004).StopOnError;
+            this.Section = bizTalk2004.Section;
+            this.StopOnError = bizTalk2004.StopOnError;
         }
         #endregion
 
@@ -185,8 +183,7 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
         /// </summary>
         public override object GenerateDTO()
         {
-            BizTalk2004 bizTalk2004 = new BizTalk2004(this);
-            return bizTalk2004;
+            return new BizTalk2004(this);
         }
 
         /// <summary>

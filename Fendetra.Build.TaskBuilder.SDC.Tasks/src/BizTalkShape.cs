@@ -64,8 +64,8 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
             this.Path = bizTalk.Path;
             this.Parameters = bizTalk.Parameters;
 
-            this.Section = ((ITask)bizTalk).Section;
-            this.StopOnError = ((ITask)bizTalk).StopOnError;
+            this.Section = bizTalk.Section;
+            this.StopOnError = bizTalk.StopOnError;
         }
         #endregion
 
@@ -75,8 +75,7 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
         /// </summary>
         public override object GenerateDTO()
         {
-            BizTalk bizTalk = new BizTalk(this);
-            return bizTalk;
+            return new BizTalk(this);
         }
 
         /// <summary>

@@ -96,8 +96,8 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
             this.Path = cabFile.Path;
             this.FileToExtract = cabFile.FileToExtract;
             this.Overwrite = cabFile.Overwrite;
-           this.Section = ((ITask)cabFile).Section;
-            this.StopOnError = ((ITask)cabFile).StopOnError;
+            this.Section = cabFile.Section;
+            this.StopOnError = cabFile.StopOnError;
         }
         #endregion
 
@@ -108,8 +108,7 @@ namespace Fendetra.Build.TaskBuilder.SDC.Tasks.Shapes
         /// </summary>
         public override object GenerateDTO()
         {
-            CabFile cabFile = new CabFile(this);
-            return cabFile;
+            return new CabFile(this);
         }
 
         /// <summary>
