@@ -1,6 +1,6 @@
 using System.Xml;
 
-namespace Fendetra.Build.TaskBuilder.MBuild.Interfaces
+namespace Fendetra.Build.TaskBuilder.MSBuild.Interfaces
 {
 	/// <summary>
 	/// Recognizes a set of files to include in a build process.

@@ -1,6 +1,6 @@
 using System.Xml;
 
-namespace Fendetra.Build.TaskBuilder.MBuild.Interfaces
+namespace Fendetra.Build.TaskBuilder.MSBuild.Interfaces
 {
 	/// <summary>
 	/// Describes an Project Target Task Output element

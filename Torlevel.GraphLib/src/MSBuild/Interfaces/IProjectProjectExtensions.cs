@@ -1,6 +1,6 @@
 using System.Xml;
 
-namespace Fendetra.Build.TaskBuilder.MBuild.Interfaces
+namespace Fendetra.Build.TaskBuilder.MSBuild.Interfaces
 {
 	/// <summary>
 	/// Contains properties related to the project file that are not required for MSBuild to build the project.

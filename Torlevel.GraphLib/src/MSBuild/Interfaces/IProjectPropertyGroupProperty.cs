@@ -1,6 +1,6 @@
 using System.Xml;
 
-namespace Fendetra.Build.TaskBuilder.MBuild.Interfaces
+namespace Fendetra.Build.TaskBuilder.MSBuild.Interfaces
 {
 	/// <summary>
 	/// Defines a property name and value pair to set in the project.

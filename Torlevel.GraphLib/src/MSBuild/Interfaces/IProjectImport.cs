@@ -1,6 +1,6 @@
 using System.Xml;
 
-namespace Fendetra.Build.TaskBuilder.MBuild.Interfaces
+namespace Fendetra.Build.TaskBuilder.MSBuild.Interfaces
 {
 	/// <summary>
 	/// Used to insert the contents of another project file inline within a project file.

@@ -1,4 +1,4 @@
-namespace Fendetra.Build.TaskBuilder.MBuild.Interfaces
+namespace Fendetra.Build.TaskBuilder.MSBuild.Interfaces
 {
 	/// <summary>
 	/// The root element for MSBuild projects is a Project element, with each MSBuild tag as a sub-element, such as PropertyGroup, ItemGroup, or Target. The remainder of the file contains the declarative build information in the form of XML tags.

@@ -9,19 +9,19 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
     /// </summary>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlRootAttribute("project", Namespace = "urn:Microsoft:Sdc:Configuration:Build:1.2")]
-    public class Project : Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProject {
+    public class Project : Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProject {
 
-        private Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectPropertyGroup[] propertyGroup;
+        private Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectPropertyGroup[] propertyGroup;
 
-        private Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectItemGroup[] itemGroup;
+        private Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectItemGroup[] itemGroup;
 
-        private Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectUsingTask[] usingTask;
+        private Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectUsingTask[] usingTask;
 
-        private Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectTarget[] target;
+        private Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectTarget[] target;
 
-        private Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectImport[] import;
+        private Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectImport[] import;
 
-        private Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectProjectExtensions[] projectExtensions;
+        private Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectProjectExtensions[] projectExtensions;
 
         private string mSBuildVersion;
 
@@ -36,7 +36,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         /// getters return them, with no copy made here, so if the source hands out its own arrays,
         /// both objects share them.
         /// </summary>
-        public Project(Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProject project)
+        public Project(Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProject project)
         {
             this.PropertyGroup = project.PropertyGroup;
             this.ItemGroup = project.ItemGroup;
@@ -49,7 +49,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute("propertyGroup")]
-        public Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectPropertyGroup[] PropertyGroup {
+        public Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectPropertyGroup[] PropertyGroup {
             get {
                 return this.propertyGroup;
             }
@@ -59,7 +59,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute("itemGroup")]
-        public Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectItemGroup[] ItemGroup {
+        public Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectItemGroup[] ItemGroup {
             get {
                 return this.itemGroup;
             }
@@ -69,7 +69,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute("usingTask")]
-        public Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectUsingTask[] UsingTask {
+        public Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectUsingTask[] UsingTask {
             get {
                 return this.usingTask;
             }
@@ -79,7 +79,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute("target")]
-        public Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectTarget[] Target {
+        public Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectTarget[] Target {
             get {
                 return this.target;
             }
@@ -89,7 +89,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute("import")]
-        public Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectImport[] Import {
+        public Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectImport[] Import {
             get {
                 return this.import;
             }
@@ -99,7 +99,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute("projectExtensions")]
-        public Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectProjectExtensions[] ProjectExtensions {
+        public Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectProjectExtensions[] ProjectExtensions {
             get {
                 return this.projectExtensions;
             }
@@ -139,7 +139,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
     /// </summary>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlRootAttribute("projectImport", Namespace = "urn:Microsoft:Sdc:Configuration:Build:1.2")]
-    public class ProjectImport : Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectImport {
+    public class ProjectImport : Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectImport {
 
         private string project;
 
@@ -158,7 +158,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         /// Copies Project, Condition and AnyAttr from the source. A null argument throws
         /// NullReferenceException, and the AnyAttr array is stored as returned, not copied here.
         /// </summary>
-        public ProjectImport(Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectImport projectImport)
+        public ProjectImport(Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectImport projectImport)
         {
             this.Project = projectImport.Project;
             this.Condition = projectImport.Condition;
@@ -205,9 +205,9 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
     /// </summary>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlRootAttribute("projectItemGroup", Namespace = "urn:Microsoft:Sdc:Configuration:Build:1.2")]
-    public class ProjectItemGroup : Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectItemGroup {
+    public class ProjectItemGroup : Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectItemGroup {
 
-        private Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectItemGroupItem[] item;
+        private Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectItemGroupItem[] item;
 
         private string condition;
 
@@ -224,7 +224,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         /// Copies Item, Condition and AnyAttr. The Item array is stored as the source returns it,
         /// so its elements stay the source's objects.
         /// </summary>
-        public ProjectItemGroup(Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectItemGroup projectItemGroup)
+        public ProjectItemGroup(Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectItemGroup projectItemGroup)
         {
             this.Item = projectItemGroup.Item;
             this.Condition = projectItemGroup.Condition;
@@ -232,7 +232,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute("item")]
-        public Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectItemGroupItem[] Item 
+        public Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectItemGroupItem[] Item 
         {
             get {
                 return this.item;
@@ -269,7 +269,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
     
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlRootAttribute("projectItemGroupItem", Namespace = "urn:Microsoft:Sdc:Configuration:Build:1.2")]
-    public class ProjectItemGroupItem : Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectItemGroupItem 
+    public class ProjectItemGroupItem : Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectItemGroupItem 
     {
         private string include;
         private string exclude;
@@ -282,7 +282,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         {
         }
 
-        public ProjectItemGroupItem(Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectItemGroupItem projectItemGroupItem)
+        public ProjectItemGroupItem(Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectItemGroupItem projectItemGroupItem)
         {
             this.Include = projectItemGroupItem.Include;
             this.Exclude = projectItemGroupItem.Exclude;
@@ -352,7 +352,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
     /// </summary>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlRootAttribute("projectProjectExtensions", Namespace = "urn:Microsoft:Sdc:Configuration:Build:1.2")]
-    public class ProjectProjectExtensions : Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectProjectExtensions {
+    public class ProjectProjectExtensions : Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectProjectExtensions {
 
         /// <summary>
         /// Typed object, so any value can be held. The copy constructor passes on the same
@@ -367,7 +367,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         public ProjectProjectExtensions() {
         }
 
-        public ProjectProjectExtensions(Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectProjectExtensions projectProjectExtensions)
+        public ProjectProjectExtensions(Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectProjectExtensions projectProjectExtensions)
         {
             this.Item = projectProjectExtensions.Item;
             this.Text = projectProjectExtensions.Text;
@@ -414,9 +414,9 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
     /// </summary>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlRootAttribute("projectPropertyGroup", Namespace = "urn:Microsoft:Sdc:Configuration:Build:1.2")]
-    public class ProjectPropertyGroup : Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectPropertyGroup {
+    public class ProjectPropertyGroup : Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectPropertyGroup {
 
-        private Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectPropertyGroupProperty[] property;
+        private Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectPropertyGroupProperty[] property;
 
         private string condition;
 
@@ -429,7 +429,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         /// Copies Property, Condition and AnyAttr. A null argument throws NullReferenceException,
         /// and the Property array is stored as returned.
         /// </summary>
-        public ProjectPropertyGroup(Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectPropertyGroup projectPropertyGroup)
+        public ProjectPropertyGroup(Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectPropertyGroup projectPropertyGroup)
         {
             this.Property = projectPropertyGroup.Property;
             this.Condition = projectPropertyGroup.Condition;
@@ -437,7 +437,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute("property")]
-        public Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectPropertyGroupProperty[] Property {
+        public Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectPropertyGroupProperty[] Property {
             get {
                 return this.property;
             }
@@ -473,7 +473,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
     /// </summary>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlRootAttribute("projectPropertyGroupProperty", Namespace = "urn:Microsoft:Sdc:Configuration:Build:1.2")]
-    public class ProjectPropertyGroupProperty : Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectPropertyGroupProperty {
+    public class ProjectPropertyGroupProperty : Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectPropertyGroupProperty {
         private string condition;
         private System.Xml.XmlAttribute[] anyAttr;
         private string section = string.Empty;
@@ -482,7 +482,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         public ProjectPropertyGroupProperty() {
         }
 
-        public ProjectPropertyGroupProperty(Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectPropertyGroupProperty projectPropertyGroupProperty) {
+        public ProjectPropertyGroupProperty(Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectPropertyGroupProperty projectPropertyGroupProperty) {
             this.Condition = projectPropertyGroupProperty.Condition;
             this.AnyAttr = projectPropertyGroupProperty.AnyAttr;
         }
@@ -513,9 +513,9 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
     /// </summary>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlRootAttribute("projectTarget", Namespace = "urn:Microsoft:Sdc:Configuration:Build:1.2")]
-    public class ProjectTarget : Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectTarget {
+    public class ProjectTarget : Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectTarget {
 
-        private Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectTargetTask[] items;
+        private Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectTargetTask[] items;
 
         private string name;
 
@@ -540,7 +540,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         /// Copies all seven mapped members, including the Items array of tasks, which is stored as
         /// the source returns it.
         /// </summary>
-        public ProjectTarget(Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectTarget projectTarget)
+        public ProjectTarget(Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectTarget projectTarget)
         {
             this.Items = projectTarget.Items;
             this.Name = projectTarget.Name;
@@ -552,7 +552,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute("items")]
-        public Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectTargetTask[] Items {
+        public Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectTargetTask[] Items {
             get {
                 return this.items;
             }
@@ -636,9 +636,9 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
     /// </summary>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlRootAttribute("projectTargetTask", Namespace = "urn:Microsoft:Sdc:Configuration:Build:1.2")]
-    public class ProjectTargetTask : Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectTargetTask {
+    public class ProjectTargetTask : Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectTargetTask {
 
-        private Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectTargetTaskOutput[] output;
+        private Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectTargetTaskOutput[] output;
 
         private string condition;
 
@@ -663,7 +663,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         /// The value and its Specified flag are copied together. Copying only the value would lose
         /// whether ContinueOnError was set at all.
         /// </summary>
-        public ProjectTargetTask(Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectTargetTask projectTargetTask)
+        public ProjectTargetTask(Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectTargetTask projectTargetTask)
         {
             this.Output = projectTargetTask.Output;
             this.Condition = projectTargetTask.Condition;
@@ -673,7 +673,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute("output")]
-        public Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectTargetTaskOutput[] Output {
+        public Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectTargetTaskOutput[] Output {
             get {
                 return this.output;
             }
@@ -734,7 +734,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
     /// </summary>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlRootAttribute("projectTargetTaskOutput", Namespace = "urn:Microsoft:Sdc:Configuration:Build:1.2")]
-    public class ProjectTargetTaskOutput : Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectTargetTaskOutput {
+    public class ProjectTargetTaskOutput : Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectTargetTaskOutput {
 
         private string taskParameter;
 
@@ -761,7 +761,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         /// Copies the three names plus Condition and AnyAttr. A null argument throws
         /// NullReferenceException on the first read.
         /// </summary>
-        public ProjectTargetTaskOutput(Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectTargetTaskOutput projectTargetTaskOutput)
+        public ProjectTargetTaskOutput(Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectTargetTaskOutput projectTargetTaskOutput)
         {
             this.TaskParameter = projectTargetTaskOutput.TaskParameter;
             this.ItemName = projectTargetTaskOutput.ItemName;
@@ -826,7 +826,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
     /// </summary>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlRootAttribute("projectUsingTask", Namespace = "urn:Microsoft:Sdc:Configuration:Build:1.2")]
-    public class ProjectUsingTask : Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectUsingTask {
+    public class ProjectUsingTask : Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectUsingTask {
 
         /// <summary>
         /// AssemblyName and AssemblyFile are independent strings. Nothing here enforces that only
@@ -849,7 +849,7 @@ namespace Fendetra.Build.TaskBuilder.MSBuild.Tasks.DTO {
         /// Copies all five mapped members. A null argument throws NullReferenceException, and
         /// AnyAttr is stored as returned, not copied here.
         /// </summary>
-        public ProjectUsingTask(Fendetra.Build.TaskBuilder.MBuild.Interfaces.IProjectUsingTask projectUsingTask)
+        public ProjectUsingTask(Fendetra.Build.TaskBuilder.MSBuild.Interfaces.IProjectUsingTask projectUsingTask)
         {
             this.AssemblyName = projectUsingTask.AssemblyName;
             this.AssemblyFile = projectUsingTask.AssemblyFile;
